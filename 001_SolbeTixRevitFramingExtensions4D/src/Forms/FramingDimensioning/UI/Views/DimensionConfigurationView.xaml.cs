@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace SolbeTix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+/// <summary>
+/// Interaction logic for DimensionConfigurationView.xaml
+/// </summary>
+public partial class DimensionConfigurationView : UserControl
+{
+    /// <summary>
+    /// Has no code-behind logic; all behaviour comes from the XAML and its bindings.
+    /// </summary>
+    public DimensionConfigurationView()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,40 @@
+using SolbeTix.Revit.FramingExtensions4D.Classes.Utils;
+
+
+
+
+namespace SolbeTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+/// <summary>
+/// Opening offset tab for inner sheathing. It shares the Tab1 pictures with the other inner layout
+/// tabs.
+/// </summary>
+public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+{
+    #region Class Constructors
+
+    public AdditionalOpeningOffsetInnerTabProvider()
+    {
+        TAG = "AdditionalOpeningOffsetTab";
+        // The empty fallback leaves the caption blank when the key is missing.
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+        
+        BaseImagePath = "pack://application:,,,/SolbeTix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        
+        
+        BaseImageName = "Sheathing_LayoutTree_Tab1";
+        SetDefaultImages();
+    }
+
+    #endregion Class Constructors
+    #region Public Methods
+
+    /// <summary>
+    /// Has no effect; the pictures change only on hover.
+    /// </summary>
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+
+    #endregion Public Methods
+}

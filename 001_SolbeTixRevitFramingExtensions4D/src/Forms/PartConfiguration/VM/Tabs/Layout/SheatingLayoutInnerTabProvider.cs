@@ -1,0 +1,37 @@
+using SolbeTix.Revit.FramingExtensions4D.Classes.Utils;
+
+
+namespace SolbeTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+/// <summary>
+/// Sheathing layout tab for the inner side. It uses the shared Tab1 pictures.
+/// </summary>
+public class SheatingLayoutInnerTabProvider : MouseMoveChangeImageTabBase
+{
+    #region Class Constructors
+
+    public SheatingLayoutInnerTabProvider()
+    {
+        TAG = "SheathingLayoutTab";
+        // The empty fallback leaves the caption blank when the key is missing.
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+        
+        BaseImagePath = "pack://application:,,,/SolbeTix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        
+        
+        BaseImageName = "Sheathing_LayoutTree_Tab1";
+        SetDefaultImages();
+    }
+
+    #endregion Class Constructors
+    #region Public Methods
+
+    /// <summary>
+    /// Has no effect; the pictures change only on hover.
+    /// </summary>
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+
+    #endregion Public Methods
+}
