@@ -1,0 +1,14 @@
+using Autodesk.Revit.DB;
+
+namespace SolbeTix.Geometry;
+
+public static class CurveUtils
+{
+    /// <summary>
+    /// 0 gives the start point and 1 the end point.
+    /// </summary>
+    public static XYZ GetEndPoint(Curve curve, int index)
+    {
+        return curve.GetEndPoint(index);
+    }
+}
