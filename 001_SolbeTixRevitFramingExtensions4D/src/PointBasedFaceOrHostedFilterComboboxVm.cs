@@ -2,6 +2,7 @@ using Ac.Mui;
 using SolbeTix.CommonControls.UI.DisplayModel;
 using SolbeTix.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using System.Windows;
+using Localization = Ac.Mui.Localization;
 
 namespace SolbeTix.Revit.FramingExtensions4D
 {

@@ -2,7 +2,6 @@ using SolbeTix.ElementExtentions;
 using SolbeTix.ElementUtils;
 using SolbeTix.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using SolbeTix.WorkshopDrawings.Assembly.Log;
-using SolbeTix.WorkshopDrawings.Dimensioning;
 using Autodesk.Revit.DB;
 using System.Resources;
 using System.Windows;

@@ -1,6 +1,3 @@
-using SolbeTix.Revit.FramingExtensions4D.Classes.Library.ViewModel;
-using SolbeTix.Revit.MenuBuilder.ExtensionRequests;
-using SolbeTix.Wpf.Controls.DragAndDrop;
 using Prism.Mvvm;
 using System.Windows.Controls;
 

@@ -1,6 +1,3 @@
-using SolbeTix.Revit.MenuBuilder.Classes.Library.Model;
-using SolbeTix.Wpf.Controls.DragAndDrop;
-using SolbeTix.Wpf.Extensions.MenuStyle.MenuCommon;
 using Prism.Mvvm;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,3 @@
-using SolbeTix.Revit.FramingExtensions4D.Classes.Library.ViewModel;
-using SolbeTix.Revit.MenuBuilder.ExtensionRequests;
 using SolbeTix.Wpf.Preload;
 using System.Windows;
 using System.Windows.Controls;

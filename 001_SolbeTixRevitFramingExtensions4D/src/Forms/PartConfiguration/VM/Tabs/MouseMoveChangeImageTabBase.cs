@@ -55,6 +55,12 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
     {
     }
 
+    public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+        WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab,
+        WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+    {
+    }
+
     #endregion Class Constructors
     #region Public Methods
 

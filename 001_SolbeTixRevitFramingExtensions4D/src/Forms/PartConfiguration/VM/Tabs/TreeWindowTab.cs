@@ -1,4 +1,3 @@
-using SolbeTix.CommonControls.UI.Extensions;
 using SolbeTix.CommonControls.UI.TreeConfiguration.Classes;
 using SolbeTix.Revit.FramingExtensions4D.Classes.CNC;
 using SolbeTix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;

@@ -1,5 +1,6 @@
 using SolbeTix.CommonControls.UI.TreeConfiguration.Classes;
 using SolbeTix.Revit.FramingExtensions4D.Classes.Utils;
+using SolbeTix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using SolbeTix.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.Runtime.InteropServices;
 using WinFormsCursors = System.Windows.Forms.Cursors;

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using SolbeTix.CommonControls.UI.RepoSettings;
 using SolbeTix.CommonControls.UI.TreeConfiguration;
 using SolbeTix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using SolbeTix.Revit.FramingExtensions4D.Classes.Mark;

@@ -1,6 +1,5 @@
 using Ac.Mui;
 using SolbeTix.ElementUtils.ElementTypeUtils;
-using SolbeTix.Revit.FramingDimensioning.BusinessLogic.Model.BoundingbBoxes;
 using SolbeTix.Revit.FramingExtensions4D.Classes.Utils;
 using SolbeTix.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using Autodesk.Revit.DB;

@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Input;
+
+namespace SolbeTix.Wpf.Extensions.Base;
+
+/// <summary>
+/// A command from an action; CanExecuteChanged follows WPF's RequerySuggested, so bound controls
+/// re-ask CanExecute whenever WPF requeries commands.
+/// </summary>
+public class RelayCommandWithRS : ICommand
+{
+    private readonly Action<object> _execute;
+    private readonly Predicate<object> _canExecute;
+
+    public RelayCommandWithRS(Action<object> execute, Predicate<object> canExecute = null)
+    {
+        _execute = execute;
+        _canExecute = canExecute;
+    }
+
+    public event EventHandler CanExecuteChanged
+    {
+        add => CommandManager.RequerySuggested += value;
+        remove => CommandManager.RequerySuggested -= value;
+    }
+
+    public bool CanExecute(object parameter)
+    {
+        return _canExecute == null || _canExecute(parameter);
+    }
+
+    public void Execute(object parameter)
+    {
+        _execute(parameter);
+    }
+}
