@@ -127,6 +127,11 @@ namespace SolbeTix.Tests
             Assert.False(tab.RemoveTabCommand.CanExecute(null));
             tab.AddTabCommand.Execute(null);
             Assert.Same(tab, Assert.Single(_added));
+
+            _canRemove = true;
+            Assert.True(tab.RemoveTabCommand.CanExecute(null));
+            tab.RemoveTabCommand.Execute(null);
+            Assert.Same(tab, Assert.Single(_removed));
         }
 
         [Fact]

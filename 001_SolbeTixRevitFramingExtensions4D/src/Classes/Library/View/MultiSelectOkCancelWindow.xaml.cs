@@ -18,5 +18,10 @@ namespace SolbeTix.Revit.FramingExtensions4D.Classes.Library.View
             
             InitializeComponent();
         }
+
+        private void OnOkClick(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
+        }
     }
 }

@@ -1,0 +1,9 @@
+namespace SolbeTix.Common
+{
+    /// <summary>
+    /// Creating one loads this assembly before a screen needs it.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
