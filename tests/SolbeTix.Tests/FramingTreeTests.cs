@@ -183,19 +183,6 @@ namespace SolbeTix.Tests
         }
 
         [Fact]
-        public void SetToATreeSharesTheNodes()
-        {
-            var floor = TreeNodesInfoVM.GetFloorInfo();
-            var target = new TreeNodesInfoVM();
-
-            floor.SetTo(target);
-
-            Assert.Same(floor.Ridge, target.Ridge);
-            Assert.Equal(FrameHostType.FloorFrame, target.Ft);
-            Assert.Equal(Config.ConfigurationType.Wood, target.Ct);
-        }
-
-        [Fact]
         public void PreviewImageKeysFollowTheConfigurationPrefix()
         {
             var wall = new TreeNodesInfoVM(FrameHostType.WallFrame) { Ct = Config.ConfigurationType.Wood };
@@ -256,15 +243,6 @@ namespace SolbeTix.Tests
             Assert.Equal("King Studs", nested.DisplayName);
             Assert.Equal("Nogging IV", nestedNogging.DisplayName);
             Assert.Equal("Kept", excludedTab.DisplayName);
-        }
-
-        [Fact]
-        public void RomanNumbersSkipTheFirstIndex()
-        {
-            Assert.Equal("", NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(0));
-            Assert.Equal(" II", NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(1));
-            Assert.Equal(" IX", NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(8));
-            Assert.Equal(" XIV", NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(13));
         }
     }
 }

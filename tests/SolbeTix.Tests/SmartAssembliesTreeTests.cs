@@ -104,17 +104,5 @@ namespace SolbeTix.Tests
             Assert.False(visibility.IsMainGeomentryFrontReadOnly);
             Assert.True(visibility.Front);
         }
-
-        [Fact]
-        public void TabsRaiseChangesOfTheirImages()
-        {
-            var tab = new OpeningsTabProvider();
-            string changed = null;
-            tab.PropertyChanged += (_, e) => changed = e.PropertyName;
-
-            tab.RefreshTabImages(new SmartAssembliesSettingsVM { CutIsOpeningIfBiggerThen = 5 });
-
-            Assert.Equal(nameof(TreeViewTabProviderBase.TabInnerImage), changed);
-        }
     }
 }

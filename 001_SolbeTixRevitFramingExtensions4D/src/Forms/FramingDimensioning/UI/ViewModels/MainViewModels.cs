@@ -34,6 +34,6 @@ public class DimensionConfigurationMainViewModel : ViewModelBaseForDetails
 /// <summary>
 /// The content of the collapsible window that stays open while work runs.
 /// </summary>
-public class AsyncMainViewModel : ViewModelBaseForDetails
+public class AsyncMainViewModel
 {
 }
