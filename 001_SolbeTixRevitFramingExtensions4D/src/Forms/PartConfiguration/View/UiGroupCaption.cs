@@ -5,8 +5,6 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms.PartConfiguration.View
     /// </summary>
     public class UiGroupCaption
     {
-        public string DisplayName { get; set; }
-
         /// <summary>
         /// Suffix of the option's 2D picture.
         /// </summary>
