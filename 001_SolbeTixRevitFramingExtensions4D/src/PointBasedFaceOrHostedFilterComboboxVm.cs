@@ -23,6 +23,8 @@ namespace SolbeTix.Revit.FramingExtensions4D
         }
         public PointBasedFaceOrHostedFilterComboboxVm()
         {
+            _model = new FilterElementsConfiguration();
+
             Init();
         }
 

@@ -124,10 +124,10 @@ namespace SolbeTix.Tests
             Assert.Same(view, entry.Element);
             Assert.Equal("The view name \"A-Section\" could not be set.", entry.Message);
 
-            // Without retries the host's refusal ends the call, which reports no failure.
-            Assert.True(new ViewConfigItem().SetViewName(view, "Section", "A-"));
+            // Without retries the host's refusal is reported and logged too.
+            Assert.False(new ViewConfigItem().SetViewName(view, "Section", "A-"));
             Assert.Equal("A-Section2", view.Name);
-            Assert.Single(AssemblyErrorLoger.Items);
+            Assert.Equal(2, AssemblyErrorLoger.Items.Count);
         }
 
         [Fact]

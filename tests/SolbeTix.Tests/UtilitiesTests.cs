@@ -78,6 +78,10 @@ namespace SolbeTix.Tests
             string folder = Path.Combine(ApplicationData.GetApplicationData(), "Tool", "Configs");
             Assert.True(Directory.Exists(folder));
             Assert.Equal(Path.Combine(folder, "cfg.xml"), Path.GetFullPath(path));
+
+            // A folder that exists still gets the subfolders the name holds.
+            ApplicationData.GetFileNameInFolder("Sub\\cfg.xml", folder, ApplicationData.FileExistsAction.None);
+            Assert.True(Directory.Exists(Path.Combine(folder, "Sub")));
         }
 
         [Fact]

@@ -99,10 +99,8 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
 			catch
 			{
 			}
-			// These go to VisibilityMainElement's own handler, not to this window's, so visibility
+			// This goes to VisibilityMainElement's own handler, not to this window's, so visibility
 			// changes alone don't refresh tab images.
-			_sas.VisibilityMainElement.PropertyChanged +=
-				_sas.VisibilityMainElement.SettingsChangeed;
 			_sas.VisibilityMainElement.PropertyChanged +=
 				_sas.VisibilityMainElement.SettingsChangeed;
 

@@ -38,7 +38,7 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                                                          "WallFraming", "OpeningFrame");
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
                                                            $@"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\Forms\Resources\Images\Tree\Window_Framing.png",
-                                                           "WindowFraming", $@"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\Forms\Resources\Images\Tree\Window_Framing.png");
+                                                           "WindowFraming", "WindowFraming");
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),
                                                          $@"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\Forms\Resources\Images\Tree\Door_Framing.png",
                                                          "DoorFraming", "DoorFraming");

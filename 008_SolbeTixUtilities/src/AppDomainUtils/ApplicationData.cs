@@ -238,7 +238,7 @@ public class ApplicationData
     public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
     {
         string f = Folder;
-        if (!Directory.Exists(f))
+        if (!Directory.Exists(Path.Combine(f, Path.GetDirectoryName(FileName) ?? string.Empty)))
         {
             // Only the subfolders inside FileName are created under Folder. Folder itself must
             // already be creatable by that walk, since it is not split.
@@ -276,7 +276,7 @@ public class ApplicationData
                                 index.ToString() +
                                 Path.GetExtension(FileName);
 
-                            fullFile = Path.Combine(f, sf);
+                            fullFile = Path.Combine(f, Path.GetDirectoryName(FileName), sf);
                             index++;
                         }
                         while (File.Exists(fullFile));
@@ -290,7 +290,7 @@ public class ApplicationData
                             Path.GetFileNameWithoutExtension(FileName) +
                             i.ToString() +
                             Path.GetExtension(FileName);
-                        fullFile = Path.Combine(f, sf);
+                        fullFile = Path.Combine(f, Path.GetDirectoryName(FileName), sf);
                         i++;
                     }
                     while (File.Exists(fullFile));
@@ -374,7 +374,7 @@ public class ApplicationData
                                 index.ToString() +
                                 Path.GetExtension(FileName);
 
-                            fullFile = Path.Combine(f, sf);
+                            fullFile = Path.Combine(f, Path.GetDirectoryName(FileName), sf);
                             index++;
                         }
                         while (File.Exists(fullFile));
@@ -388,7 +388,7 @@ public class ApplicationData
                             Path.GetFileNameWithoutExtension(FileName) +
                             i.ToString() +
                             Path.GetExtension(FileName);
-                        fullFile = Path.Combine(f, sf);
+                        fullFile = Path.Combine(f, Path.GetDirectoryName(FileName), sf);
                         i++;
                     }
                     while (File.Exists(fullFile));
@@ -536,7 +536,7 @@ public class ApplicationData
                                 index.ToString() +
                                 Path.GetExtension(FileName);
 
-                            strPath = Path.Combine(folder, sf);
+                            strPath = Path.Combine(folder, Path.GetDirectoryName(FileName), sf);
                             index++;
                         }
                         while (File.Exists(strPath));
@@ -550,7 +550,7 @@ public class ApplicationData
                             Path.GetFileNameWithoutExtension(FileName) +
                             i.ToString() +
                             Path.GetExtension(FileName);
-                        strPath = Path.Combine(folder, sf);
+                        strPath = Path.Combine(folder, Path.GetDirectoryName(FileName), sf);
                         i++;
                     }
                     while (File.Exists(strPath));
@@ -653,7 +653,8 @@ public class ApplicationData
     }
 
     /// <summary>
-    /// The flag is not read; every exception is swallowed and turned into null.
+    /// With catchExceptions, every exception is swallowed and turned into null; without it, it
+    /// reaches the caller.
     /// </summary>
     public static object DeserializeXml(System.Type oSerializationClass, string sFileName, bool catchExceptions)
     {
@@ -669,7 +670,7 @@ public class ApplicationData
                     false);
             }
         }
-        catch (System.Exception)
+        catch (System.Exception) when (catchExceptions)
         {
         }
         return null;
@@ -697,16 +698,16 @@ public class ApplicationData
     }
 
     /// <summary>
-    /// The target is cleared first because File.Copy will not overwrite. If anything throws, the
-    /// old file stays and no error surfaces.
+    /// The copy overwrites the target, so an existing target is only replaced once the copy
+    /// succeeds. If anything throws, both files stay and no error surfaces.
     /// </summary>
     public static void RenameFile(string pathOld, string pathNew)
     {
         try
         {
             string sFileNameForSave = GetFileName(pathOld, false);
-            string newFileNameForSave = GetFileName(pathNew, true);
-            File.Copy(sFileNameForSave, newFileNameForSave);
+            string newFileNameForSave = GetFileName(pathNew, false);
+            File.Copy(sFileNameForSave, newFileNameForSave, true);
             File.Delete(sFileNameForSave);
         }
         catch (System.Exception)

@@ -242,7 +242,7 @@ public class ConfigAppDomain
         try
         {
             string helpUrlValue = GetHelpUrl("");
-            if (helpUrlValue != null)
+            if (!string.IsNullOrEmpty(helpUrlValue))
             {
                 WebUtils.HttpLinkLauncher.OpenLink(helpUrlValue);
             }

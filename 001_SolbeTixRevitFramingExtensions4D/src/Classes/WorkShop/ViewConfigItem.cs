@@ -12,7 +12,8 @@ public class ViewConfigItem
 {
     /// <summary>
     /// Returns false only when a non-null view with a non-blank name ends up with a name other than
-    /// prefix plus name; a null view, a blank name, or any exception returns true.
+    /// prefix plus name, including when the host refuses the name; a null view, a blank name, or
+    /// any other exception returns true.
     /// </summary>
     public bool SetViewName(Autodesk.Revit.DB.View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
     {
@@ -57,7 +58,14 @@ public class ViewConfigItem
                 }
                 else
                 {
-                    view.SetViewName(viewNamePrefix + name);
+                    try
+                    {
+                        view.SetViewName(viewNamePrefix + name);
+                    }
+                    catch
+                    {
+                        // A refused name is reported by the name check below.
+                    }
                 }
 
                 // Compared against the requested name, so a numbered alternative still reports
