@@ -24,7 +24,7 @@ namespace SolbeTix.Tests
         [Fact]
         public void SmartBrowserStringsResolveAgainstItsOwnAssembly()
         {
-            // 009 has no table of its own, so even a code of the caller's table gives the default.
+            // SolbeTix.SmartBrowser.Mui has no table of its own, so even a code of the caller's table gives the default.
             Assert.Equal("Default", SmartBrowserMui.GetString("testCaptionTitle", "Default"));
         }
 
