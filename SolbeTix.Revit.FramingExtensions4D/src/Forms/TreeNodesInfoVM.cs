@@ -149,11 +149,11 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
             {
                 // The enum name is used as the folder name, for example RoofFrame gives
                 // Tree\RoofFrame\Noging.png.
-                var cf = ft.ToString();
+                var hostFolder = ft.ToString();
 
-                _nogging.ResourceImage = $"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\\Forms\\Resources\\Images\\Tree\\{cf}\\Noging.png";
+                _nogging.ResourceImage = $"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\\Forms\\Resources\\Images\\Tree\\{hostFolder}\\Noging.png";
 
-                _nogging2.ResourceImage = $"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\\Forms\\Resources\\Images\\Tree\\{cf}\\ContinuousNoging.png";
+                _nogging2.ResourceImage = $"pack://application:,,,/{Classes.Constants.FullPluginInfo.NAME};component\\Forms\\Resources\\Images\\Tree\\{hostFolder}\\ContinuousNoging.png";
             }
         }
 
@@ -687,7 +687,7 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                 result.DoorFraming.IsVisible = false;
                 result.LConnection.IsVisible = false;
                 result.FConnection.IsVisible = true;
-                // Line 622 recomputes this after the branch. Both calls give the same result.
+                // Recomputed after the branch. Both calls give the same result.
                 result.Ridge.IsVisible = IsRidgeVisible(result.Ct);
 
                 result.VConnection.IsVisible = false;
@@ -1099,26 +1099,26 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
         {
             // The prefix stays empty for wall-hosted Wood and for any configuration type not
             // listed below. Those get the bare wall keys, for example "WindowFraming_Header".
-            string ct = "";
+            string prefix = "";
             switch (Ct)
             {
                 case Config.ConfigurationType.VerticalSiding:
-                    ct = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
                 case Config.ConfigurationType.WoodLog:
                 // Siding shares the Log previews.
                 case Config.ConfigurationType.Siding:
-                    ct = "Log";
+                    prefix = "Log";
                     break;
                 case Config.ConfigurationType.Batting:
-                    ct = "Batten";
+                    prefix = "Batten";
                     break;
                 case Config.ConfigurationType.Wood:
                     // Roof hosts also get the "Floor" prefix here, because the only test is for
                     // non-wall hosts.
                     if(Ft != FrameHostType.WallFrame)
                     {
-                        ct = "Floor";
+                        prefix = "Floor";
                     }
                     break;
             }
@@ -1133,47 +1133,47 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.HeaderStud:
-                                return ct + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             case StudType.KingStud:
-                                return ct + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
                             case StudType.SillStud:
-                                return ct + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return ct + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return ct + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
                             case StudType.BottomCripleStud:
-                                return ct + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
                             case StudType.TopCrippleStud:
-                                return ct + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
                             case StudType.BottomTrimmerStud:
-                                return ct + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
                             // A top support header shows the same image as a regular header.
                             case StudType.TopSupportHeaderStud:
-                                return ct + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             default:
                                 // Returns the node's stored key as is. That key may already carry
-                                // its own prefix, so ct is not added.
+                                // its own prefix, so the prefix is not added.
                                 return this.WindowFraming.PreviewResourceImage;
                         }
                     case "DoorFraming":
                         switch (studType)
                         {
                             case StudType.HeaderStud:
-                                return ct + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             case StudType.KingStud:
-                                return ct + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
                             // Door sills reuse the window sill image.
                             case StudType.SillStud:
-                                return ct + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return ct + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return ct + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
                             case StudType.TopCrippleStud:
-                                return ct + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
                             case StudType.TopSupportHeaderStud:
-                                return ct + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             case StudType.BottomCripleStud:
                             case StudType.BottomTrimmerStud:
                             default:
@@ -1183,7 +1183,7 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.TopStud:
-                                return ct + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
                             case StudType.BottomStud:
                                 // Here the tag picks a bottom-plate variant instead of a tab. The
                                 // double underscore in "Bottom_Plate__Not_Cut" is part of the key
@@ -1191,21 +1191,21 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                                 switch (tag)
                                 {
                                     case "Bottom_Plate_Cut":
-                                        return ct + "WallFraming_Bottom_Plate_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate_Cut";
                                     case "Bottom_Plate__Not_Cut":
-                                        return ct + "WallFraming_Bottom_Plate__Not_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate__Not_Cut";
                                     default:
-                                        return ct + "WallFraming_Bottom_Plate";
+                                        return prefix + "WallFraming_Bottom_Plate";
                                 }
                             case StudType.NoggingStud:
                                 // The tag itself is the suffix. For example, "Floor" plus
                                 // "Nogging" gives "FloorNogging".
-                                return ct + tag;
+                                return prefix + tag;
                             case StudType.VerticalStud:
-                                return ct + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
                             case StudType.WallEndFEnd:
                             default:
-                                return ct + "OpeningFrame";
+                                return prefix + "OpeningFrame";
                         }
                 }
             }
@@ -1238,33 +1238,33 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                             if (node?.RuleParamProvider != null && node.TAG != "DetailsOnHorElements" && node.TAG != "VerHoleElements" && node.TAG != "DetailsOnStud"
                                 && node.TAG != "AdditionalDetails" && node.TAG != "HorAdditionalElements")
                             {
-                                foreach (var node2 in node.RuleParamProvider)
+                                foreach (var tab in node.RuleParamProvider)
                                 {
                                     // A tab with a custom display name is not renamed, and its
                                     // nested tabs are not visited either.
-                                    if (node2.TAG != "CustomDisplayName")
+                                    if (tab.TAG != "CustomDisplayName")
                                     {
                                         // These tabs keep their own caption. Their nested
                                         // double-tab children are still renamed below.
-                                        if (node2.TAG != "CustomHeaderSill" &&
-                                            node2.TAG != "JoinedOpeningBottomTrimmer" &&
-                                            node2.TAG != "JoinedTrimmerCustomType")
+                                        if (tab.TAG != "CustomHeaderSill" &&
+                                            tab.TAG != "JoinedOpeningBottomTrimmer" &&
+                                            tab.TAG != "JoinedTrimmerCustomType")
                                         {
-                                            var tabName = GetTabName(Ct, node2.TAG, node2.GroupName,
-                                            node2.StudsType, mt);
-                                            switch (node2)
+                                            var tabName = GetTabName(Ct, tab.TAG, tab.GroupName,
+                                            tab.StudsType, mt);
+                                            switch (tab)
                                             {
                                                 case NoggingInfoVM noggingInfoVm:
                                                     // Appends the Roman-numeral form of the index,
                                                     // skipping the first, so repeated nogging tabs get
                                                     // distinct names.
-                                                    node2.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm.Index);
+                                                    tab.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm.Index);
                                                     break;
                                                 case NoggingBlockVm noggingBlockVm:
-                                                    node2.DisplayName = tabName + noggingBlockVm.GetIndexString();
+                                                    tab.DisplayName = tabName + noggingBlockVm.GetIndexString();
                                                     break;
                                                 default:
-                                                    node2.DisplayName = tabName;
+                                                    tab.DisplayName = tabName;
                                                     break;
                                             }
                                         }
@@ -1272,34 +1272,34 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
                                         // Double-tab opening providers keep further tabs inside
                                         // parameter values that are collections. One level of that
                                         // nesting is renamed here.
-                                        if (node2 is DoubleTabOpeningRuleParameterProviderBase doubleTabOpeningRuleParameterProvider)
+                                        if (tab is DoubleTabOpeningRuleParameterProviderBase doubleTabOpeningRuleParameterProvider)
                                         {
                                             try
                                             {
-                                                foreach (var nodeSecond in doubleTabOpeningRuleParameterProvider.RuleParameters)
+                                                foreach (var ruleParameter in doubleTabOpeningRuleParameterProvider.RuleParameters)
                                                 {
-                                                    if (nodeSecond.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> observableCollectionEx)
+                                                    if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> observableCollectionEx)
                                                     {
-                                                        foreach (var nodeThirdly in observableCollectionEx)
+                                                        foreach (var nestedTab in observableCollectionEx)
                                                         {
                                                             // At this level only the custom header-sill and
                                                             // custom-name tags are excluded.
-                                                            if (nodeThirdly != null &&
-                                                                nodeThirdly.TAG != "CustomHeaderSill" &&
-                                                                nodeThirdly.TAG != "CustomDisplayName")
+                                                            if (nestedTab != null &&
+                                                                nestedTab.TAG != "CustomHeaderSill" &&
+                                                                nestedTab.TAG != "CustomDisplayName")
                                                             {
-                                                                var tabName = GetTabName(Ct, nodeThirdly.TAG, nodeThirdly.GroupName,
-                                                                nodeThirdly.StudsType, mt);
-                                                                switch (nodeThirdly)
+                                                                var tabName = GetTabName(Ct, nestedTab.TAG, nestedTab.GroupName,
+                                                                nestedTab.StudsType, mt);
+                                                                switch (nestedTab)
                                                                 {
                                                                     case NoggingInfoVM noggingInfoVm:
-                                                                        nodeThirdly.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm.Index);
+                                                                        nestedTab.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm.Index);
                                                                         break;
                                                                     case NoggingBlockVm noggingBlockVm:
-                                                                        nodeThirdly.DisplayName = tabName + noggingBlockVm.GetIndexString();
+                                                                        nestedTab.DisplayName = tabName + noggingBlockVm.GetIndexString();
                                                                         break;
                                                                     default:
-                                                                        nodeThirdly.DisplayName = tabName;
+                                                                        nestedTab.DisplayName = tabName;
                                                                         break;
                                                                 }
                                                             }

@@ -117,7 +117,7 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
 
 			// Runs after the subscriptions. Events that fire before the tree exists loop over an
 			// empty TreeNodes and do nothing.
-			TestInit();
+			BuildTree();
 		}
 
 
@@ -127,7 +127,7 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
 		/// shown in the tree. The final SettingsChangeed(null, null) sets the first preview images;
 		/// some tabs, such as Note Positioning, have no inner image until that call.
 		/// </summary>
-		void TestInit()
+		void BuildTree()
 		{
 			CommonDimensioningInViewTabProvider commonDimensioningInViewTabProvider =
 				new CommonDimensioningInViewTabProvider();
@@ -184,39 +184,39 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
 			TreeNodes.Add(mainGeometryNode);
 			TreeNodes.Add(smartDimensionsNode);
 
-			DimensionPriorityTabProvider tab1 = new DimensionPriorityTabProvider();
+			DimensionPriorityTabProvider dimensionPriorityTab = new DimensionPriorityTabProvider();
 
-			string secondNodeName = "Dimensioning Priority & Notes";
-			var secondNodeTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
+			string dimensionPriorityNodeName = "Dimensioning Priority & Notes";
+			var dimensionPriorityNodeTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
 			{
-				tab1
+				dimensionPriorityTab
 			};
 
-			var node2 = new TreeViewNodeProvider(secondNodeName, secondNodeTabs, "DimPriority");
+			var dimensionPriorityNode = new TreeViewNodeProvider(dimensionPriorityNodeName, dimensionPriorityNodeTabs, "DimPriority");
 
-			node2.ImageResourceName = "pack://application:,,,/SolbeTix.Revit.FramingExtensions4D;" +
+			dimensionPriorityNode.ImageResourceName = "pack://application:,,,/SolbeTix.Revit.FramingExtensions4D;" +
 								@"component\Forms\" +
 								@"Resources\Images\" +
 								@"SM\Tree\DimensioningPriority.png";
 
-			TreeNodes.Add(node2);
+			TreeNodes.Add(dimensionPriorityNode);
 
-			NotePositioningTabProvider tab2 = new NotePositioningTabProvider();
+			NotePositioningTabProvider notePositioningTab = new NotePositioningTabProvider();
 
-			string secondNodeName2 = "Note Positioning";
-			var secondNodeTabs2 = new ObservableCollectionEx<ITreeViewTabProvider>()
+			string notePositioningNodeName = "Note Positioning";
+			var notePositioningNodeTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
 			{
-				tab2
+				notePositioningTab
 			};
 
-			var node3 = new TreeViewNodeProvider(secondNodeName2, secondNodeTabs2, "DimPriority");
+			var notePositioningNode = new TreeViewNodeProvider(notePositioningNodeName, notePositioningNodeTabs, "DimPriority");
 
-			node3.ImageResourceName = "pack://application:,,,/SolbeTix.Revit.FramingExtensions4D;" +
+			notePositioningNode.ImageResourceName = "pack://application:,,,/SolbeTix.Revit.FramingExtensions4D;" +
 								@"component\Forms\" +
 								@"Resources\Images\" +
 								@"SM\Tree\NotePositioning.png";
 
-			TreeNodes.Add(node3);
+			TreeNodes.Add(notePositioningNode);
 
 			//refresh dependecies
 			SettingsChangeed(null, null);
