@@ -13,7 +13,7 @@ namespace SolbeTix.Revit.FramingExtensions4D
         bool _front = true;
         bool _side = true;
 
-        bool _isMainGeomentryFrontEnabled = true;
+        bool _isMainGeomentryFrontReadOnly = true;
 
         public VisibilityVM() { }
 
@@ -83,10 +83,10 @@ namespace SolbeTix.Revit.FramingExtensions4D
         [XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly
         {
-            get => _isMainGeomentryFrontEnabled;
+            get => _isMainGeomentryFrontReadOnly;
             set
             {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged("IsMainGeomentryFrontReadOnly");
             }
         }

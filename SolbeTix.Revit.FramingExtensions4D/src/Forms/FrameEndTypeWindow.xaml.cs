@@ -6,9 +6,9 @@ using SolbeTix.Revit.FramingExtensions4D.FramingJoins;
 namespace SolbeTix.Revit.FramingExtensions4D.Forms
 {
 	/// <summary>
-	/// Interaction logic for UserControl1.xaml
+	/// Interaction logic for FrameEndTypeWindow.xaml
 	/// </summary>
-	public partial class UserControl1 : Window, INotifyPropertyChanged
+	public partial class FrameEndTypeWindow : Window, INotifyPropertyChanged
 	{
 		public FrameEndType EndType
 		{
@@ -25,7 +25,7 @@ namespace SolbeTix.Revit.FramingExtensions4D.Forms
 		/// </summary>
 		FrameEndType _endType = FrameEndType._0Y2X;
 
-		public UserControl1()
+		public FrameEndTypeWindow()
 		{
 			InitializeComponent();
 		}
