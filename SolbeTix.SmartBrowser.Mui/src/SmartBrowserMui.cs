@@ -11,8 +11,7 @@ public static class SmartBrowserMui
     {
         // Strings here always resolve against this assembly, whichever assembly calls.
         var executingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-        string? defaultSuffix = null;
-        return Ac.Mui.Localization.GetString(executingAssembly, mlCode, defaultValue, defaultSuffix);
+        return Ac.Mui.Localization.GetString(executingAssembly, mlCode, defaultValue, null);
     }
 
     /// <summary>

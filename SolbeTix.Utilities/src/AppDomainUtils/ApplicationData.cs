@@ -237,8 +237,7 @@ public class ApplicationData
 
     public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
     {
-        string f = Folder;
-        if (!Directory.Exists(Path.Combine(f, Path.GetDirectoryName(FileName) ?? string.Empty)))
+        if (!Directory.Exists(Path.Combine(Folder, Path.GetDirectoryName(FileName) ?? string.Empty)))
         {
             // Only the subfolders inside FileName are created under Folder. Folder itself must
             // already be creatable by that walk, since it is not split.
@@ -253,7 +252,7 @@ public class ApplicationData
                 }
             }
         }
-        string fullFile = f + "\\" + FileName;
+        string fullFile = Folder + "\\" + FileName;
         if (File.Exists(fullFile))
         {
             switch (fileExistsAction)
@@ -276,7 +275,7 @@ public class ApplicationData
                                 index.ToString() +
                                 Path.GetExtension(FileName);
 
-                            fullFile = Path.Combine(f, Path.GetDirectoryName(FileName), sf);
+                            fullFile = Path.Combine(Folder, Path.GetDirectoryName(FileName), sf);
                             index++;
                         }
                         while (File.Exists(fullFile));
@@ -290,7 +289,7 @@ public class ApplicationData
                             Path.GetFileNameWithoutExtension(FileName) +
                             i.ToString() +
                             Path.GetExtension(FileName);
-                        fullFile = Path.Combine(f, Path.GetDirectoryName(FileName), sf);
+                        fullFile = Path.Combine(Folder, Path.GetDirectoryName(FileName), sf);
                         i++;
                     }
                     while (File.Exists(fullFile));

@@ -14,7 +14,7 @@ public class ConfigAppDomain
 
     public static string GetComponentLibaryPathToMetricOrImperial()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.LibraryPathFull", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.LibraryPathFull", "");
     }
 
     public static void SetComponentLibaryPath(string path)
@@ -30,7 +30,7 @@ public class ConfigAppDomain
 
     public static string GetComponentLibaryPath()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.LibraryPath", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.LibraryPath", "");
     }
 
     public static void SetComponentLibaryPathDomain(string path)
@@ -48,7 +48,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("SolbeTix.Domain.LibraryPath", "").ToString();
+            return GetValue("SolbeTix.Domain.LibraryPath", "");
         }
         catch
         {
@@ -60,7 +60,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+            return GetValue("Ac.Domain.DataFolderPath", "");
         }
         catch
         {
@@ -130,7 +130,7 @@ public class ConfigAppDomain
         {
             return true;
         }
-        return IsSmartDocumentation() ? true : false;
+        return IsSmartDocumentation();
     }
 
     /// <summary>
@@ -188,7 +188,7 @@ public class ConfigAppDomain
 
     public static string GetComponentDisplayName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.ComponentDisplayName", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.ComponentDisplayName", "");
     }
     public static void SetActiveFunction(string value)
     {
@@ -197,11 +197,11 @@ public class ConfigAppDomain
 
     public static string GetActiveFunction()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.ActiveFunction", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.ActiveFunction", "");
     }
     public static string GetComponentName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.ComponentName", "tools4revit").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.ComponentName", "tools4revit");
     }
 
     #endregion
@@ -215,7 +215,7 @@ public class ConfigAppDomain
 
     public static string GetDisplayVersion()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.DisplayVersion", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.DisplayVersion", "");
 
     }
 
@@ -230,7 +230,7 @@ public class ConfigAppDomain
 
     public static string GetComponentProgramDataForlder()
     {
-        return GetValue("PelreLiaRevitBidExtentionsH49.ProgramDataForlder", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsH49.ProgramDataForlder", "");
     }
 
     #endregion
@@ -339,17 +339,13 @@ public class ConfigAppDomain
 
     public static string GetDesiredLanguage(string defaultValue = "en")
     {
-        string value = GetValue(DesiredLanguageDomainKey, defaultValue);
-
-        return value;
+        return GetValue(DesiredLanguageDomainKey, defaultValue);
     }
 
     public static string GetDockVendorDomainValue(string defaultValue)
 
     {
-        string value = GetValue(SmartDockVendorDomainKey, defaultValue);
-
-        return value;
+        return GetValue(SmartDockVendorDomainKey, defaultValue);
     }
 
     /// <summary>
@@ -357,9 +353,7 @@ public class ConfigAppDomain
     /// </summary>
     public static string GetPanelNameBySmartDock()
     {
-        string value = GetValue(SmartDockVendorPanelNameDomainKey, "TOOLS 4 BIM");
-
-        return value;
+        return GetValue(SmartDockVendorPanelNameDomainKey, "TOOLS 4 BIM");
     }
 
     #endregion

@@ -29,7 +29,7 @@ public partial class ConfigurationSettingsMainView : Window
         Closing -= ViewClosing;
         var viewModel = (ConfigurationSettingsMainViewModel)DataContext;
         viewModel.Close -= CloseView;
-        ((ConfigurationSettingsMainViewModel)DataContext).CloseView(false);
+        viewModel.CloseView(false);
         DialogResult = false;
         // Clearing DataContext drops bindings to the view model once the dialog is gone.
         DataContext = null;

@@ -33,7 +33,7 @@ public partial class DimensionConfigurationMainView : Window
         Closing -= ViewClosing;
         var viewModel = (DimensionConfigurationMainViewModel)DataContext;
         viewModel.Close -= CloseView;
-        ((DimensionConfigurationMainViewModel)DataContext).CloseView(false);
+        viewModel.CloseView(false);
         DialogResult = false;
         DataContext = null;
     }

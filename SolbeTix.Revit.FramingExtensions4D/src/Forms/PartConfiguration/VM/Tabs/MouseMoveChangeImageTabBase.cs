@@ -229,10 +229,9 @@ public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
     {
         try
         {
-            var button = param;
-            var groupCaption = button as UiGroupCaption;
+            var groupCaption = param as UiGroupCaption;
 
-            if (button != null)
+            if (param != null)
             {
 
 

@@ -32,7 +32,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
                         // Passed to ElementTypeUtils.GetPreviewImage with the sizes 256 by 256 and
                         // 32 by 32.
                         _previewImage = ElementTypeUtils.GetPreviewImage(
-                                        FrameHostType as ElementType,
+                                        FrameHostType,
                                         new System.Drawing.Size(256, 256),
                                         new System.Drawing.Size(32, 32)) as BitmapSource;
                     }
