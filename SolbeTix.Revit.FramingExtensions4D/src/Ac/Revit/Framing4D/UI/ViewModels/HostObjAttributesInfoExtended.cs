@@ -49,7 +49,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             {
                 // Curtain wall settings are shown only for wall types of kind Curtain. Floor types
                 // and other wall kinds hide them.
-                if(FrameHostType is WallType wallT &&wallT.Kind== WallKind.Curtain)
+                if(FrameHostType is WallType wallType &&wallType.Kind== WallKind.Curtain)
                 {
                     return Visibility.Visible;
                 }
